@@ -29,7 +29,7 @@ public class playerControl : MonoBehaviour
 	int healthCounter = 0;
 
 	/// <summary>
-	/// Coin total for the current session. It starts from the saved "totalCoins" and is written
+	/// Coin total for the current session. It starts from the saved "TotalCoins" and is written
 	/// back after every pickup.
 	/// </summary>
 	public static int Counter;
@@ -242,7 +242,7 @@ public class playerControl : MonoBehaviour
 
 		lastRandomNumber = randomNum;
 
-		Counter = PlayerPrefs.GetInt ("totalCoins");
+		Counter = PlayerPrefs.GetInt ("TotalCoins");
 
 		
 	}
@@ -265,8 +265,8 @@ public class playerControl : MonoBehaviour
 		if(SimpleGUI.IsPause == false &&  SimpleGUI.isGameOver == false &&  SimpleGUI.isLevelclear == false) 
 		{
 			
-			coinText1.text = "" + PlayerPrefs.GetInt ("totalCoins").ToString ();
-			coinText2.text = "" + PlayerPrefs.GetInt ("totalCoins").ToString ();
+			coinText1.text = "" + PlayerPrefs.GetInt ("TotalCoins").ToString ();
+			coinText2.text = "" + PlayerPrefs.GetInt ("TotalCoins").ToString ();
 			
 			if(isMagnet)
 			{
@@ -503,7 +503,7 @@ public class playerControl : MonoBehaviour
 			}
 			
 			// Saved on every coin so the total survives a quit mid-run.
-			PlayerPrefs.SetInt ("totalCoins", Counter);
+			PlayerPrefs.SetInt ("TotalCoins", Counter);
 			PlayerPrefs.Save ();
 			
 			coinEffect.SetActive (true);
@@ -526,7 +526,7 @@ public class playerControl : MonoBehaviour
 			// ends doubling early.
 			Invoke ("resetBool", 3f);
 			
-			PlayerPrefs.SetInt ("totalCoins", Counter);
+			PlayerPrefs.SetInt ("TotalCoins", Counter);
 			PlayerPrefs.Save ();
 			
 			coinEffect.SetActive (true);

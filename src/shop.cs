@@ -111,12 +111,12 @@ public class shop : MonoBehaviour {
 			equippedBtn.SetActive (true);
 			currentCharacter = "boy";
 		} else if (PlayerPrefs.GetString ("maleEquip") == ("true")) {
-			femaleLock.SetActive (false);
+			maleLock.SetActive (false);
 			equipBtn.SetActive (false);
 			equippedBtn.SetActive (true);
 			currentCharacter = "male";
 		} else if (PlayerPrefs.GetString ("girlEquip") == ("true")) {
-			maleLock.SetActive (false);
+			femaleLock.SetActive (false);
 			equipBtn.SetActive (false);
 			equippedBtn.SetActive (true);
 			currentCharacter = "female";
@@ -288,8 +288,8 @@ public class shop : MonoBehaviour {
 			equippedBtn.SetActive (false);
 
 		} else {
-			is_Purchased ();
 			currentCharacter = "Tube";
+			is_Purchased ();
 			boatLock.SetActive (false);
 			fishLock.SetActive (false);
 			shellLock.SetActive (false);
