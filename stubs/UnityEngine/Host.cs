@@ -9,7 +9,7 @@ namespace UnityEngine
 {
 	public static class Host
 	{
-		public const float frameTime = 1f / 60;
+		const float frameTime = 1f / 60;
 		const float fixedStep = 0.02f;
 
 		class Call
