@@ -273,6 +273,7 @@ public class SimpleGUI : MonoBehaviour
 	
 	public void pause_Func()
 	{
+		IsPause = true;
 		IdleStatePanel.SetActive(false);
 		pausePanel.SetActive(true);
 		AudioListener.volume = 0f;
@@ -320,7 +321,10 @@ public class SimpleGUI : MonoBehaviour
 		pausePanel.SetActive(false);
 		Time.timeScale = 1f;
 		AudioListener.volume = 1f;
-		myAudio.PlayOneShot(btnclickSound);
+		if( PlayerPrefs.GetString("SoundOn") == "True" )
+		{
+			myAudio.PlayOneShot(btnclickSound);
+		}
 		AdsManager.Instance.hideBanner ();
 		AdsManager.Instance.hideLargeNativeAd ();
 	}

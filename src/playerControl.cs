@@ -522,8 +522,9 @@ public class playerControl : MonoBehaviour
 
 			doubleCoin = true;
 
-			// A second Multi within 3 seconds queues another reset, so the earlier reset still
-			// ends doubling early.
+			// A second Multi within 3 seconds drops the earlier reset, so doubling lasts 3 seconds
+			// from the latest one.
+			CancelInvoke ("resetBool");
 			Invoke ("resetBool", 3f);
 			
 			PlayerPrefs.SetInt ("TotalCoins", Counter);
@@ -568,6 +569,7 @@ public class playerControl : MonoBehaviour
 				audio.PlayOneShot (shieldSound);
 			}
 			
+			CancelInvoke("shieldOff");
 			Invoke("shieldOff",5.0f);
 		}
 

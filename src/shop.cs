@@ -275,7 +275,7 @@ public class shop : MonoBehaviour {
 		coinpack.SetActive (false);
 		sackpack.SetActive (false);
 
-		price = 5000;
+		price = 8000;
 		priceText.text = "" + price.ToString ();
 		// lastSelected becomes whatever button triggered this call. It is null if the event system
 		// has no current selection.

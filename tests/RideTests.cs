@@ -103,6 +103,10 @@ public class RideTests : Game
 		Assert.Equal(1, Time.timeScale);
 		run("tap pause_Func");
 		Assert.Equal(0, Time.timeScale);
+		run("key Escape\nwait 0.1");
+		Assert.False(active("pausePanel"));
+		Assert.Equal(1, Time.timeScale);
+		run("tap pause_Func");
 		run("tap ResumeFunc");
 		Assert.Equal(1, Time.timeScale);
 		GameObject before = find("player");

@@ -11,14 +11,17 @@ public class ShopTests : Game
 	[Fact]
 	public void BuyingTakesThePriceOrOpensGetCoins()
 	{
-		PlayerPrefs.SetInt("TotalCoins", 12000);
+		PlayerPrefs.SetInt("TotalCoins", 20000);
 		openShop();
 		run("select male\ntap male_Func\ntap Buy_Func");
-		Assert.Equal(0, PlayerPrefs.GetInt("TotalCoins"));
+		Assert.Equal(8000, PlayerPrefs.GetInt("TotalCoins"));
 		Assert.Equal("true", PlayerPrefs.GetString("myMale"));
 		Assert.True(active("equipBtn"));
 		Assert.False(active("buyBtn"));
 		Assert.False(active("maleLock"));
+		run("tap lifeBoatbtn_func\ntap Buy_Func");
+		Assert.Equal(0, PlayerPrefs.GetInt("TotalCoins"));
+		Assert.Equal("true", PlayerPrefs.GetString("myBoat"));
 
 		run("select female\ntap female_Func\ntap Buy_Func");
 		Assert.True(active("getCoins_Panel"));

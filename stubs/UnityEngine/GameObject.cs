@@ -127,6 +127,11 @@ namespace UnityEngine
 			return Host.IsInvoking(this, methodName);
 		}
 
+		public void CancelInvoke(string methodName)
+		{
+			Host.CancelInvoke(this, methodName);
+		}
+
 		public void StartCoroutine(System.Collections.IEnumerator routine)
 		{
 			Host.Begin(this, routine);

@@ -296,6 +296,11 @@ namespace UnityEngine
 			return calls.Exists(c => c.script == s && c.method == method);
 		}
 
+		internal static void CancelInvoke(MonoBehaviour s, string method)
+		{
+			calls.RemoveAll(c => c.script == s && c.method == method);
+		}
+
 		internal static void Begin(MonoBehaviour s, IEnumerator steps)
 		{
 			if (steps.MoveNext())
