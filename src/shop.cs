@@ -30,7 +30,7 @@ public class shop : MonoBehaviour {
 
 	private int Tcoins;
 	private int price;
-	private string name;
+	private string selectedName;
 	public Text totalcointext;
 	public Text priceText;
 
@@ -93,8 +93,8 @@ public class shop : MonoBehaviour {
 		} else {
 			mymusic.GetComponent<AudioSource> ().Stop ();
 		}
-		name = firstmale.name;
-		lastSelected.name = name;
+		selectedName = firstmale.name;
+		lastSelected.name = selectedName;
 		isChest = false;
 		isSack = false;
 		isCoinpack = false;
@@ -214,8 +214,8 @@ public class shop : MonoBehaviour {
 		// selected, and hides it on the previous button once another is clicked. Every selectable
 		// button needs at least one child.
 		if (EventSystem.current.currentSelectedGameObject != null) {
-			name = EventSystem.current.currentSelectedGameObject.name;
-			if (name == lastSelected.name) {
+			selectedName = EventSystem.current.currentSelectedGameObject.name;
+			if (selectedName == lastSelected.name) {
 				EventSystem.current.currentSelectedGameObject.transform.GetChild (0).gameObject.SetActive (true);
 			} else {
 				lastSelected.transform.GetChild (0).gameObject.SetActive (false);
